@@ -680,7 +680,6 @@ namespace _18400
             this.btnCon.TabIndex = 3;
             this.btnCon.Text = "Connect";
             this.btnCon.UseVisualStyleBackColor = true;
-            this.btnCon.Visible = false;
             this.btnCon.Click += new System.EventHandler(this.btnCon_Click);
             // 
             // cmbPortName
@@ -690,7 +689,6 @@ namespace _18400
             this.cmbPortName.Name = "cmbPortName";
             this.cmbPortName.Size = new System.Drawing.Size(60, 21);
             this.cmbPortName.TabIndex = 4;
-            this.cmbPortName.Visible = false;
             // 
             // label6
             // 
@@ -700,7 +698,6 @@ namespace _18400
             this.label6.Size = new System.Drawing.Size(26, 13);
             this.label6.TabIndex = 5;
             this.label6.Text = "Port";
-            this.label6.Visible = false;
             // 
             // btnRead
             // 
