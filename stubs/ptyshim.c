@@ -1,0 +1,34 @@
+/*
+ * Stand-in shim, not part of the program: an LD_PRELOAD library that lets Mono's SerialPort open
+ * a pseudo-terminal. SerialPort.Open sets DTR and RTS with TIOCMGET/TIOCMSET, which a pty refuses
+ * with ENOTTY; here such a call reports no lines set and succeeds. All else passes through.
+ * Build: gcc -shared -fPIC -o stubs/ptyshim.so stubs/ptyshim.c -ldl
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+    static int (*real_ioctl)(int, unsigned long, ...);
+    va_list args;
+    void *arg;
+    int result;
+
+    va_start(args, request);
+    arg = va_arg(args, void *);
+    va_end(args);
+    if (!real_ioctl)
+        real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    result = real_ioctl(fd, request, arg);
+    if (result == -1 && errno == ENOTTY && (request == TIOCMGET || request == TIOCMSET))
+    {
+        if (request == TIOCMGET)
+            *(int *)arg = 0;
+        errno = 0;
+        return 0;
+    }
+    return result;
+}
