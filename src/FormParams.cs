@@ -168,7 +168,6 @@ namespace _18400
                         // poll loop can end only by the timer clearing it.
                         if (cont == true)
                         {
-                            aTimer.Stop();
                             ConsoleBox.Text += cmbPortName.Text + " can't be opened.\r\n";
                         }
                         else
@@ -230,7 +229,7 @@ namespace _18400
                 // only.
                 while (cont)
                 {
-                    serialports = ComPort.ReadExisting();
+                    serialports = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
                     if (serialports.Contains("solar.pc.ack"))
                     {
                         ConsoleBox.Text += "Device found on " + port + ".\r\n";
@@ -283,7 +282,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.ReadExisting();
+            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
 
             ConsoleBox.Text += "Read: ";
 
@@ -559,7 +558,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.ReadExisting();
+            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
 
             if (rec_string.Contains("solar.pc.sum.ok"))
                 ConsoleBox.Text += "Parameter write successful.\r\n";
@@ -1039,7 +1038,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.ReadExisting();
+            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
 
             if (rec_string.Contains("solar.pc.time.ok"))
             {
@@ -1069,7 +1068,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.ReadExisting();
+            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
 
             // On success the shown counters are zeroed locally rather than read back.
             if (rec_string.Contains("solar.pc.en.cnt.ok"))
@@ -1089,7 +1088,7 @@ namespace _18400
             String rec_string = null;
 
             // Clears unread input so an old reply cannot be taken for this one.
-            ComPort.ReadExisting();
+            ComPort.DiscardInBuffer();
             ComPort.Write("pc.solar.default.set");
 
             ConsoleBox.Text += "Set: ";
@@ -1104,7 +1103,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.ReadExisting();
+            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
 
             if (rec_string.Contains("solar.pc.default.ok"))
             {
