@@ -308,7 +308,6 @@ namespace _18400.Tests
         {
             ConnectWithDefaults();
             Check("radioButton4");
-            Find<NumericUpDown>("nudTemp").Value = 25;
             WriteAndRead();
             Assert.True(Find<RadioButton>("radioButton4").Checked);
 
