@@ -134,6 +134,15 @@ namespace _18400
             cont = false;
         }
 
+        /// <summary>
+        /// Returns what has arrived, or "" when nothing has. Under Mono, ReadExisting() waits for
+        /// a byte when none is there.
+        /// </summary>
+        private string ReadArrived()
+        {
+            return ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+        }
+
         /**
          * Kiválasztott soros port megnyitása, adat olvasása.
          */
@@ -229,7 +238,7 @@ namespace _18400
                 // only.
                 while (cont)
                 {
-                    serialports = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+                    serialports = ReadArrived();
                     if (serialports.Contains("solar.pc.ack"))
                     {
                         ConsoleBox.Text += "Device found on " + port + ".\r\n";
@@ -282,7 +291,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+            rec_string = ReadArrived();
 
             ConsoleBox.Text += "Read: ";
 
@@ -558,7 +567,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+            rec_string = ReadArrived();
 
             if (rec_string.Contains("solar.pc.sum.ok"))
                 ConsoleBox.Text += "Parameter write successful.\r\n";
@@ -1038,7 +1047,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+            rec_string = ReadArrived();
 
             if (rec_string.Contains("solar.pc.time.ok"))
             {
@@ -1068,7 +1077,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+            rec_string = ReadArrived();
 
             // On success the shown counters are zeroed locally rather than read back.
             if (rec_string.Contains("solar.pc.en.cnt.ok"))
@@ -1103,7 +1112,7 @@ namespace _18400
 
             aTimer.Close();
 
-            rec_string = ComPort.BytesToRead > 0 ? ComPort.ReadExisting() : "";
+            rec_string = ReadArrived();
 
             if (rec_string.Contains("solar.pc.default.ok"))
             {
