@@ -1,10 +1,13 @@
 // Stand-in for the solar charge controller, a device that is not rebuilt here: it plays the
 // controller's side of the serial protocol written in src/FormParams.cs, from state held in
-// memory, so that the program's jobs can run against a pseudo-terminal.
+// memory, so that the program's jobs can run against a pseudo-terminal. It keeps a 9600 baud
+// line's pace, which a pseudo-terminal does not.
 // Usage: SolarDevice.exe PORT [MODEL]
 using System;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Text;
+using System.Threading;
 
 namespace SolarDevice
 {
@@ -14,6 +17,9 @@ namespace SolarDevice
         // minutes, load off 10.5 V and on 12.0 V, coefficient 30, 18:00 on, 06:30 off, load
         // mode Auto.
         static readonly int[] Defaults = { 140, 137, 137, 4, 17, 105, 120, 30, 18, 0, 6, 30, 0b01000 };
+
+        // A char is 10 bits on the line: start, 8 data and stop.
+        static readonly long CharTicks = TimeSpan.TicksPerSecond * 10 / 9600;
 
         static SerialPort port;
         static int[] param = new int[14];
@@ -70,7 +76,7 @@ namespace SolarDevice
                     continue;
                 }
                 input.Remove(0, Lengths[command]);
-                Send(Answer(command, text));
+                Send(Answer(command, text), Lengths[command]);
             }
         }
 
@@ -148,12 +154,17 @@ namespace SolarDevice
             return frame.Substring(start + count, 2) == Checksum(frame, start, count);
         }
 
-        static void Send(string answer)
+        // Sends the answer as the line delivers it: after the request's own time on the wire, one
+        // char at a time.
+        static void Send(string answer, int requestLength)
         {
-            byte[] bytes = new byte[answer.Length];
+            Stopwatch wire = Stopwatch.StartNew();
             for (int i = 0; i < answer.Length; i++)
-                bytes[i] = (byte)answer[i];
-            port.Write(bytes, 0, bytes.Length);
+            {
+                while (wire.Elapsed.Ticks < CharTicks * (requestLength + i + 1))
+                    Thread.Sleep(0);
+                port.Write(new[] { (byte)answer[i] }, 0, 1);
+            }
         }
     }
 }
