@@ -20,7 +20,7 @@ namespace _18400
         /// OnTimedEvent clears it on the timer thread. The UI thread is blocked for the whole
         /// timeout.
         /// </summary>
-        private static bool cont = true;
+        private static volatile bool cont = true;
         DateTime dt = DateTime.Now;
         /// <summary>
         /// Raw parameter bytes in device units, per 12 V system. Indices: 0..2 stage voltages in
@@ -177,6 +177,7 @@ namespace _18400
                         // poll loop can end only by the timer clearing it.
                         if (cont == true)
                         {
+                            aTimer?.Stop();
                             ConsoleBox.Text += cmbPortName.Text + " can't be opened.\r\n";
                         }
                         else
@@ -234,11 +235,10 @@ namespace _18400
                 aTimer.Start();
 
                 // Exits only on the acknowledgment or when the 200 ms timer clears cont. Reads are
-                // polled, so the reply may arrive in pieces; Contains sees the accumulated chunk
-                // only.
+                // polled, so the reply may arrive in pieces; Contains sees all of them joined.
                 while (cont)
                 {
-                    serialports = ReadArrived();
+                    serialports += ReadArrived();
                     if (serialports.Contains("solar.pc.ack"))
                     {
                         ConsoleBox.Text += "Device found on " + port + ".\r\n";
@@ -246,6 +246,7 @@ namespace _18400
                         aTimer.Stop();
                         cont = false;
                         SetAllControls(true);
+                        ReadFromDevice();
                         return true;
                     }
                 }
@@ -280,13 +281,14 @@ namespace _18400
                 ComPort.Write("pc.solar.getparams");
             }
 
-            aTimer = new System.Timers.Timer(50);
+            aTimer = new System.Timers.Timer(200);
             aTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
             aTimer.AutoReset = false;
             aTimer.Start();
 
-            // Waits the full 50 ms regardless of when the reply arrives. A reply longer in coming
-            // is missed and the length check rejects it.
+            // Waits the full 200 ms regardless of when the reply arrives. At 9600 baud the request
+            // and the 46-char reply take about 67 ms on the wire. A reply longer in coming is
+            // missed and the length check rejects it.
             while (cont) { }
 
             aTimer.Close();
@@ -854,6 +856,13 @@ namespace _18400
         private bool FillProfileParams()
         {
             bool error = false;
+            // Limits narrowed by earlier edits are reset first, so they cannot reject the values.
+            nudST1V.Minimum = 13.5M * Mult;
+            nudST1V.Maximum = 15.0M * Mult;
+            nudST2V.Minimum = 13.0M * Mult;
+            nudST2V.Maximum = 14.5M * Mult;
+            nudST3V.Minimum = 13.0M * Mult;
+            nudST3V.Maximum = 14.5M * Mult;
             if (param[0] >= 135 && param[0] <= 150)
             {
                 // Device values are per 12 V in tenths. For example, 141 on a 24 V system shows as

@@ -121,7 +121,7 @@ namespace _18400.Tests
         public void ConnectAndDisconnect()
         {
             Connect(Port);
-            Assert.EndsWith("Device found on " + Port + ".", LastLine);
+            Assert.EndsWith("Device found on " + Port + ".\r\nRead: Parameter read successful.\r\n", Log);
             Assert.True(Find<GroupBox>("groupBox1").Enabled);
             Assert.Equal("Disconnect", Find<Button>("btnCon").Text);
 
@@ -270,14 +270,14 @@ namespace _18400.Tests
         }
 
         [Fact]
-        public void WriteBeforeReadIsRejected()
+        public void WriteRightAfterConnectSendsTheDeviceValues()
         {
             Connect(Port);
-            Click("btnWrite");
-            Assert.Equal("Write: Parameter write error.", LastLine);
-            Click("btnRead");
-            Click("btnWrite");
-            Assert.Equal("Write: Parameter write successful.", LastLine);
+            Click("btnDef");
+            Click("btnCon");
+            Connect(Port);
+            WriteAndRead();
+            AssertDefaults();
         }
 
         [Fact]
@@ -310,6 +310,10 @@ namespace _18400.Tests
             Check("radioButton4");
             WriteAndRead();
             Assert.True(Find<RadioButton>("radioButton4").Checked);
+            // Raising stage 2 narrows stage 1 to 14.2 V and up, above the default 14.0 V.
+            Check("radioButton5");
+            Edit("nudST1V", 14.5M);
+            Edit("nudST2V", 14.2M);
 
             Click("btnDef");
             Assert.Equal("Set: All parameters set to default.", LastLine);
